@@ -1,13 +1,9 @@
-using System;
-using System.Collections.Generic;
-using System.IO;
-
 namespace CSVDataReaderTest {
 	class CSVDataReader {
 		StreamReader oReader;
 		char cDelimiter;
 		string[] aRow;
-		Dictionary<string, string> dVirtual = new Dictionary<string, string>();
+		Dictionary<string, string> dVirtual = new();
 
 		public string[] Header { get; private set; } = [];
 
