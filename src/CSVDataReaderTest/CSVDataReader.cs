@@ -34,7 +34,7 @@ namespace CSVDataReaderTest {
 		}
 
 		public string this[int iIndex] {
-			get { return iIndex < aRow.Length ? aRow[iIndex] : dVirtual[Header[iIndex]]; }
+			get { return iIndex < Header.Length - dVirtual.Count || Header.Length == dVirtual.Count ? aRow.ElementAtOrDefault(iIndex) : dVirtual[Header[iIndex]]; }
 		}
 
 		public string this[string sName] {
